@@ -21,7 +21,7 @@ namespace scorpion
             posibleBets[0].panelName = "p112";
             posibleBets[1].name = "2nd 12";
             posibleBets[1].panelName = "p1324";
-            posibleBets[2].name = "1rd 12";
+            posibleBets[2].name = "3rd 12";
             posibleBets[2].panelName = "p2536";
         }
 
@@ -66,7 +66,8 @@ namespace scorpion
             // Only at the steps marked true does the bet move to the dozen that just won.
             if (nextBet[position])
                 currentBet = posibleBets[getField(bet)];
-            ++position;
+            if (++position == price.Length)
+                newGame();
         }
 
         private int getField(int number)
