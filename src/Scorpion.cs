@@ -64,7 +64,7 @@ namespace scorpion
                     return;
                 }
             // Only at the steps marked true does the bet move to the dozen that just won.
-            if (nextBet[position])
+            if (nextBet[position] && bet > 0)
                 currentBet = posibleBets[getField(bet)];
             if (++position == price.Length)
                 newGame();

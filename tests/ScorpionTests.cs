@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using IRoulette;
 using Xunit;
@@ -7,6 +8,7 @@ namespace scorpion
     public class ScorpionTests
     {
         private readonly IRouletteSystem system = new Scorpion();
+        private static readonly string[] Dozens = { "1st 12 p112", "2nd 12 p1324", "3rd 12 p2536" };
 
         [Fact]
         public void NamesTheSystem()
@@ -20,25 +22,26 @@ namespace scorpion
             List<Bet> bets = system.getBet(777);
             Bet bet = Assert.Single(bets);
             Assert.Equal(1, bet.bet);
-            Assert.Contains(bet.name + " " + bet.panelName, new[] { "1st 12 p112", "2nd 12 p1324", "3rd 12 p2536" });
+            Assert.Contains(bet.name + " " + bet.panelName, Dozens);
         }
 
         [Fact]
         public void PlaysNumbersUntilAWin()
         {
-            system.getBet(777);
-            // Zero loses, and at the first step the bet moves to the 1st 12.
+            Bet first = system.getBet(777)[0];
+            // The highest number of the dozen bet on, and the one above it (1 above 36).
+            int top = 12 * (Array.IndexOf(Dozens, first.name + " " + first.panelName) + 1), above = top % 36 + 1;
+            // Zero loses.
             Bet bet = system.getBet(0)[0];
             Assert.Equal(-1, system.getResult());
-            Assert.Equal("1st 12", bet.name);
             Assert.Equal(1, bet.bet);
-            // 13 is not in the 1st 12; the second step keeps the bet.
-            bet = system.getBet(13)[0];
+            // The number above is not in the dozen; the second step keeps the bet.
+            bet = system.getBet(above)[0];
             Assert.Equal(-1, system.getResult());
-            Assert.Equal("1st 12", bet.name);
+            Assert.Equal(first.name, bet.name);
             Assert.Equal(2, bet.bet);
-            // 12 is: the win nets twice the stake and starts a new game.
-            bet = system.getBet(12)[0];
+            // The highest is: the win nets twice the stake and starts a new game.
+            bet = system.getBet(top)[0];
             Assert.Equal(4, system.getResult());
             Assert.Equal(1, bet.bet);
         }
@@ -46,13 +49,13 @@ namespace scorpion
         [Fact]
         public void MovesToTheDozenThatCameUpAtTheThirdStep()
         {
-            system.getBet(777);
+            Bet first = system.getBet(777)[0];
+            int next = (Array.IndexOf(Dozens, first.name + " " + first.panelName) + 1) % 3;
             system.getBet(0);
-            system.getBet(25);
-            Bet bet = system.getBet(25)[0];
+            system.getBet(0);
+            Bet bet = system.getBet(12 * next + 1)[0];
             Assert.Equal(-2, system.getResult());
-            Assert.Equal("3rd 12", bet.name);
-            Assert.Equal("p2536", bet.panelName);
+            Assert.Equal(Dozens[next], bet.name + " " + bet.panelName);
             Assert.Equal(3, bet.bet);
         }
 
