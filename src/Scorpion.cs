@@ -25,13 +25,13 @@ namespace scorpion
             posibleBets[2].panelName = "p2536";
         }
 
-        public List<Bet> getBet(int bet)
+        public List<Bet> getBet(int number)
         {
             // The value 777 starts a new game; any other value is the number that just came up.
-            if (bet == 777)
+            if (number == 777)
                 newGame();
             else
-                setResult(bet);
+                setResult(number);
             // The stake follows the price ladder, so the third consecutive bet stakes 2.
             currentBet.bet = price[position];
             List<Bet> o = new List<Bet>();
@@ -50,22 +50,22 @@ namespace scorpion
             return result;
         }
 
-        private void setResult(int bet)
+        private void setResult(int number)
         {
             // A loss costs the stake. A win on a dozen pays three times the stake, so the net gain
             // is twice the stake: with a stake of 2 the result is -2 + 6 = 4.
             result = -price[position];
             // Zero belongs to no dozen, so it always counts as a loss.
-            if (bet > 0)
-                if (currentBet.name == posibleBets[getField(bet)].name)
+            if (number > 0)
+                if (currentBet.name == posibleBets[getField(number)].name)
                 {
                     result += price[position] * 3;
                     newGame();
                     return;
                 }
             // Only at the steps marked true does the bet move to the dozen that just won.
-            if (nextBet[position] && bet > 0)
-                currentBet = posibleBets[getField(bet)];
+            if (nextBet[position] && number > 0)
+                currentBet = posibleBets[getField(number)];
             if (++position == price.Length)
                 newGame();
         }

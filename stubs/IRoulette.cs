@@ -13,7 +13,7 @@ namespace IRoulette
 
     public interface IRouletteSystem
     {
-        List<Bet> getBet(int bet);
+        List<Bet> getBet(int number);
         int getResult();
         string getName();
     }
